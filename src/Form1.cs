@@ -16,6 +16,9 @@ namespace SpikesIxvaTec
         public Form1()
         {
             InitializeComponent();
+            zgcGrafica.GraphPane.Title.Text = "Abra un fichero de datos: Archivo, Abrir...";
+            zgcGrafica.GraphPane.XAxis.Title.Text = "";
+            zgcGrafica.GraphPane.YAxis.Title.Text = "";
             cmbGrafica.SelectedIndex = 0;
         }
 
