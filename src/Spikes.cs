@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Globalization;
 
 namespace SpikesIxvaTec
 {
@@ -33,7 +34,7 @@ namespace SpikesIxvaTec
                 String line = pr.ReadLine();
                 if (line.IndexOf('.') != -1)
                 {
-                    toMs = float.Parse(line);
+                    toMs = float.Parse(line, CultureInfo.InvariantCulture);
                     regTimeRes = "ms";
                     esa = int.Parse(pr.ReadLine());
                 }
@@ -148,7 +149,7 @@ namespace SpikesIxvaTec
         {
             get 
             {  
-                if(!(estimulo >= 0  &&  estimulo <= cantEstímulos  &&  intervalo >= 0) || intervalo > spikesMatrix.cantIntervalos(estimulo))
+                if(!(estimulo >= 0  &&  estimulo < cantEstímulos  &&  intervalo >= 0) || intervalo >= spikesMatrix.cantIntervalos(estimulo))
                     throw new Exception("Indices no válidos");
                 return spikesMatrix[estimulo, intervalo]; 
             }
@@ -293,7 +294,7 @@ namespace SpikesIxvaTec
         private int posMinIntervOfaRow(int row)
         {
             int cantEspigas = spikesMatrix.cantIntervalos(row);
-            int posMin = 1;
+            int posMin = 0;
             float min = spikesMatrix[row,0];
             for (int j = 1; j < cantEspigas; j++)
                 if (spikesMatrix[row, j] < min)
@@ -622,7 +623,7 @@ namespace SpikesIxvaTec
         public float promIntervalosDeOrdenX(int numOrdenSinPL)
         {
             // numOrdenSinPL no debe contar al PL, es decir ha de ser menor que cantEspigasComunes
-            if (!(numOrdenSinPL > cantEspigasComunes))
+            if (!(numOrdenSinPL >= cantEspigasComunes))
             {
                 float sum = (float) 0.0;
                 for (int i = 0; i < cantEstímulos; i++)
@@ -638,7 +639,7 @@ namespace SpikesIxvaTec
         public int cantRespConIntervSupProm(int numOrdenSinPL)
         {
             // numOrdenSinPL no debe contar al PL, es decir ha de ser menor que cantEspigasComunes
-            if (!(numOrdenSinPL > this.cantEspigasComunes))
+            if (!(numOrdenSinPL >= this.cantEspigasComunes))
             {
                 // The average is computed first and then each response is compared against it with
                 // a strict '>'.
@@ -660,7 +661,7 @@ namespace SpikesIxvaTec
         /// <returns></returns>
         public float[] arrIntervalosDeUnOrden(int numOrdenSinPL)
         {
-            if (!(numOrdenSinPL > this.cantEspigasComunes))
+            if (!(numOrdenSinPL >= this.cantEspigasComunes))
             {
                 float[] arr = new float[cantEstímulos];
                 for (int i = 0; i < cantEstímulos; i++)
