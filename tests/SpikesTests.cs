@@ -49,15 +49,14 @@ namespace SpikesIxvaTec.Tests
         [Fact]
         public void AbrirConEscalaEnMs()
         {
-            Spikes spikes = Abrir(Tres);
-            Assert.Equal(new[] { 8, 4, 4, 2, 30 }, Valores(spikes, 3));
-            Iguales(new float[] { 5, 3, 4 }, spikes.arrPeriodoLatencia);
             // el punto del fichero es el decimal también donde la cultura usa la coma
             CultureInfo cultura = CultureInfo.CurrentCulture;
             CultureInfo.CurrentCulture = new CultureInfo("es-ES");
             try
             {
-                Iguales(new float[] { 5, 3, 4 }, Abrir(Tres).arrPeriodoLatencia);
+                Spikes spikes = Abrir(Tres);
+                Assert.Equal(new[] { 8, 4, 4, 2, 30 }, Valores(spikes, 3));
+                Iguales(new float[] { 5, 3, 4 }, spikes.arrPeriodoLatencia);
             }
             finally
             {
