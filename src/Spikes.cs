@@ -22,7 +22,7 @@ namespace SpikesIxvaTec
         public Spikes(String fname)
         {
             filename = fname;
-            int esa = 0;
+            int cantEst = 0;
             StreamReader pr = new StreamReader(fname);
             try 
             {
@@ -36,18 +36,18 @@ namespace SpikesIxvaTec
                 {
                     toMs = float.Parse(line, CultureInfo.InvariantCulture);
                     regTimeRes = "ms";
-                    esa = int.Parse(pr.ReadLine());
+                    cantEst = int.Parse(pr.ReadLine());
                 }
                 else
                 {
-                    esa = int.Parse(line);
+                    cantEst = int.Parse(line);
                     toMs = (float) 0.001;
                     regTimeRes = "microseg";
                 }
                 // One more header line is skipped, so the header is 3 lines with a scale factor
                 // and 2 without. ReadFromFile must skip exactly this many.
                 pr.ReadLine();
-                spikesMatrix = new SpikesMatrix(esa);
+                spikesMatrix = new SpikesMatrix(cantEst);
             }
 
             catch
