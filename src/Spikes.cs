@@ -266,13 +266,13 @@ namespace SpikesIxvaTec
         {
             float sum = (float)0.0;
             float sumQuadrat = (float)0.0;
-            int nSpikes = spikesMatrix.cantEstímulos;
-            for (int i = 0; i < nSpikes; i++)
+            int nResp = spikesMatrix.cantEstímulos;
+            for (int i = 0; i < nResp; i++)
             {
                 sum += spikesMatrix[i, col]*toMs;
                 sumQuadrat += (float)Math.Pow(spikesMatrix[i, col] * toMs, 2);
             }
-            return (float)((sumQuadrat - Math.Pow(sum, 2) / nSpikes) / (nSpikes - 1));
+            return (float)((sumQuadrat - Math.Pow(sum, 2) / nResp) / (nResp - 1));
         }
         private float dsOfaCol(int col)
         {
@@ -578,15 +578,15 @@ namespace SpikesIxvaTec
             // The search starts from the latency of response 0. The strict comparison keeps the
             // earliest response when frequencies tie, and the result is a 0-based index.
             float temp  = 1 / (spikesMatrix[0, 0] * toMs);
-            int indMax = 0;
+            int indMin = 0;
             for (int i = 0; i < cantEstímulos; i++)
                 for (int j = 0; j < spikesMatrix.cantIntervalos(i); j++)
                     if ((1 / (spikesMatrix[i, j] * toMs)) < temp)
                     {
                         temp = 1 / (spikesMatrix[i, j] * toMs);
-                        indMax = i;
+                        indMin = i;
                     }
-            return indMax;
+            return indMin;
         }
         //16. ¿Cuál es el indicador de la respuesta que 
         //    contiene la mayor frecuencia instantanea?
